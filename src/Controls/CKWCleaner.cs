@@ -98,7 +98,7 @@ namespace CalteRia.Controls
 		/// case-insensitively, so "Shoes", "shoes" leaves "Shoes". Edits the passed list in place
 		/// and returns that same list.
 		/// </summary>
-		ArrayList RemoveDuplicates(ArrayList al)
+		internal static ArrayList RemoveDuplicates(ArrayList al)
 		{
 			for(int cnt1=0;cnt1<al.Count-1;cnt1++)
 			{
@@ -143,7 +143,7 @@ namespace CalteRia.Controls
 		/// Rebuilds al from the box's lines, skipping empty lines and trimming the rest. A line of
 		/// only spaces passes the check and is stored as an empty string.
 		/// </summary>
-		void AddToAL(TextBox tb, ref ArrayList al)
+		internal static void AddToAL(TextBox tb, ref ArrayList al)
 		{
 			al.Clear();
 			

@@ -950,7 +950,7 @@ namespace CalteRia.Controls
                     // destination "C:\out\". The exports then land as C:\out\AG_Campaign1.txt,
                     // KW_Campaign1.txt, AD_Campaign1.txt and NEG_Campaign1.txt.
                     selFileName = fi.Name.Replace(fi.Extension, "");
-                    destination = currFilePath.Substring(0, currFilePath.LastIndexOf(@"\")) + "\\";
+                    destination = currFilePath.Substring(0, currFilePath.LastIndexOf(Path.DirectorySeparatorChar)) + "\\";
 
                     CreateAdGroups();
                     CreateKWs();

@@ -1318,6 +1318,8 @@ namespace CalteRia.Controls
             this.txtkws.TabIndex = 42;
             this.txtkws.WordWrap = false;
             this.txtkws.Leave += new System.EventHandler(this.txtkws_Leave);
+            this.txtkws.DragDrop += new System.Windows.Forms.DragEventHandler(this.txtKW_DragDrop);
+            this.txtkws.DragEnter += new System.Windows.Forms.DragEventHandler(this.txtKW_DragEnter);
             // 
             // txtNeg
             // 

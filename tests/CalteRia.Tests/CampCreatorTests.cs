@@ -16,6 +16,13 @@ namespace CalteRia.Tests
             return c;
         }
 
+        static CContCampCreator DropAdFile(string file)
+        {
+            CContCampCreator c = Ui.Show(new CContCampCreator());
+            Ui.DropFiles(c, "btnAdDrop_DragDrop", file);
+            return c;
+        }
+
         static Adgroup Group(CContCampCreator c, int index)
         {
             return (Adgroup)Ui.Get<ArrayList>(c, "alAdGroups")[index];
@@ -109,8 +116,7 @@ namespace CalteRia.Tests
                     "Blue\tBlue Shoes\tBuy blue shoes\tFast shipping\twww.shop.example\thttp://www.shop.example/blue",
                     "Blue\tBlue Shoes 2\tMore blue shoes\tLow prices\twww.shop.example\thttp://www.shop.example/blue2",
                     "NEGATIVES\t-free");
-                CContCampCreator c = Ui.Show(new CContCampCreator());
-                Ui.DropFiles(c, "btnAdDrop_DragDrop", file);
+                CContCampCreator c = DropAdFile(file);
 
                 Assert.True(File.Exists(Path.ChangeExtension(file, ".camp")));
                 Assert.Equal(new[] { "Red", "Blue" }, Names(c));
@@ -136,8 +142,7 @@ namespace CalteRia.Tests
                     "Blue\tAd D\td1\td2\twww.d.example\thttp://d.example",
                     "Green\tonly\tthree",
                     "a line without tabs");
-                CContCampCreator c = Ui.Show(new CContCampCreator());
-                Ui.DropFiles(c, "btnAdDrop_DragDrop", file);
+                CContCampCreator c = DropAdFile(file);
 
                 Assert.Equal(new[] { "Red", "Blue" }, Names(c));
                 Assert.Equal(new[] { "Ad A", "Ad B" }, new[] { ((Ad)Group(c, 0).Ads[0]).HL, ((Ad)Group(c, 0).Ads[1]).HL });

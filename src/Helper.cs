@@ -140,11 +140,16 @@ namespace CalteRia
                 }
                 else
                 {
-                    int slot = ag.Ads[0] == null ? 0 : 1;
-                    if (ag.Ads[slot] == null)
-                        ag.Ads[slot] = new Ad(arrWords[1], arrWords[2], arrWords[3], arrWords[4], arrWords[5]);
-                    if (ag.Ads[1] != null)
+                    Ad ad = new Ad(arrWords[1], arrWords[2], arrWords[3], arrWords[4], arrWords[5]);
+                    if (ag.Ads[0] == null)
+                    {
+                        ag.Ads[0] = ad;
+                    }
+                    else if (ag.Ads[1] == null)
+                    {
+                        ag.Ads[1] = ad;
                         ag.Saved = "y";
+                    }
                 }
             }
 

@@ -190,7 +190,7 @@ namespace CalteRia.Controls
                     arrWords = System.Text.RegularExpressions.Regex.Split(line, "\t");
                     try
                     {
-                        if (arrWords.Length > 0)
+                        if (arrWords[0].Length > 0)
                         {
                             if (arrWords[0] == "NEGATIVES")
                             {

@@ -38,7 +38,7 @@ namespace CalteRia.Tests
             + "<AdGroup><Name>Blue</Name><Keywords><Keyword>blue shoes</Keyword></Keywords></AdGroup></AdGroups></Campaign>";
 
         [Theory]
-        [InlineData("kws.txt", "Red|Blue|NEGATIVES\t-free", "Red")]
+        [InlineData("kws.txt", "Red|Blue|NEGATIVES\t-free|", "Red")]
         [InlineData("kws.group", "Red\tred shoes|Blue\tblue shoes|Red\tred boots|NEGATIVES\t-free", "red shoes|red boots")]
         [InlineData("kws.camp", Camp, "red shoes")]
         public void OpensEachFileTypeIntoAdGroups(string name, string content, string firstKeywords)

@@ -93,11 +93,11 @@ namespace CalteRia
             xmlDoc.AppendChild(rootNode);
 
             XmlNode nameNode = xmlDoc.CreateElement("CampName");
-            nameNode.AppendChild(xmlDoc.CreateTextNode(System.Security.SecurityElement.Escape(campName)));
+            nameNode.AppendChild(xmlDoc.CreateTextNode(campName));
             rootNode.AppendChild(nameNode);
 
             XmlNode stHLNode = xmlDoc.CreateElement("STHeadline");
-            stHLNode.AppendChild(xmlDoc.CreateTextNode(System.Security.SecurityElement.Escape(stHL)));
+            stHLNode.AppendChild(xmlDoc.CreateTextNode(stHL));
             rootNode.AppendChild(stHLNode);
 
             XmlNode priceNode = xmlDoc.CreateElement("BidPrice");
@@ -114,36 +114,36 @@ namespace CalteRia
             // The first ad fills D11, D12, DispURL1 and DestURL1. The second ad fills the fields
             // ending in 2.
             Ad ad = (Ad)alAds[0];
-            d11Node.AppendChild(xmlDoc.CreateTextNode(System.Security.SecurityElement.Escape(ad.Des1)));
+            d11Node.AppendChild(xmlDoc.CreateTextNode(ad.Des1));
             rootNode.AppendChild(d11Node);
 
             XmlNode d12Node = xmlDoc.CreateElement("D12");
-            d12Node.AppendChild(xmlDoc.CreateTextNode(System.Security.SecurityElement.Escape(ad.Des2)));
+            d12Node.AppendChild(xmlDoc.CreateTextNode(ad.Des2));
             rootNode.AppendChild(d12Node);
 
             XmlNode dispURL1Node = xmlDoc.CreateElement("DispURL1");
-            dispURL1Node.AppendChild(xmlDoc.CreateTextNode(System.Security.SecurityElement.Escape(ad.DisplayURL)));
+            dispURL1Node.AppendChild(xmlDoc.CreateTextNode(ad.DisplayURL));
             rootNode.AppendChild(dispURL1Node);
 
             XmlNode destURL1Node = xmlDoc.CreateElement("DestURL1");
-            destURL1Node.AppendChild(xmlDoc.CreateTextNode(System.Security.SecurityElement.Escape(ad.DestURL)));
+            destURL1Node.AppendChild(xmlDoc.CreateTextNode(ad.DestURL));
             rootNode.AppendChild(destURL1Node);
 
             XmlNode d21Node = xmlDoc.CreateElement("D21");
             ad = (Ad)alAds[1];
-            d21Node.AppendChild(xmlDoc.CreateTextNode(System.Security.SecurityElement.Escape(ad.Des1)));
+            d21Node.AppendChild(xmlDoc.CreateTextNode(ad.Des1));
             rootNode.AppendChild(d21Node);
 
             XmlNode d22Node = xmlDoc.CreateElement("D22");
-            d22Node.AppendChild(xmlDoc.CreateTextNode(System.Security.SecurityElement.Escape(ad.Des2)));
+            d22Node.AppendChild(xmlDoc.CreateTextNode(ad.Des2));
             rootNode.AppendChild(d22Node);
 
             XmlNode dispURL2Node = xmlDoc.CreateElement("DispURL2");
-            dispURL2Node.AppendChild(xmlDoc.CreateTextNode(System.Security.SecurityElement.Escape(ad.DisplayURL)));
+            dispURL2Node.AppendChild(xmlDoc.CreateTextNode(ad.DisplayURL));
             rootNode.AppendChild(dispURL2Node);
 
             XmlNode destURL2Node = xmlDoc.CreateElement("DestURL2");
-            destURL2Node.AppendChild(xmlDoc.CreateTextNode(System.Security.SecurityElement.Escape(ad.DestURL)));
+            destURL2Node.AppendChild(xmlDoc.CreateTextNode(ad.DestURL));
             rootNode.AppendChild(destURL2Node);
 
             XmlNode agRootNode = xmlDoc.CreateElement("AdGroups");
@@ -151,7 +151,7 @@ namespace CalteRia
             foreach (string s in alAdGroups)
             {
                 XmlNode agNode = xmlDoc.CreateElement("AG");
-                agNode.AppendChild(xmlDoc.CreateTextNode(System.Security.SecurityElement.Escape(s)));
+                agNode.AppendChild(xmlDoc.CreateTextNode(s));
                 agRootNode.AppendChild(agNode);
             }
             
@@ -160,7 +160,7 @@ namespace CalteRia
             foreach (string s in alNeg)
             {
                 XmlNode negNode = xmlDoc.CreateElement("NEG");
-                negNode.AppendChild(xmlDoc.CreateTextNode(System.Security.SecurityElement.Escape(s)));
+                negNode.AppendChild(xmlDoc.CreateTextNode(s));
                 negRootNode.AppendChild(negNode);
             }
 

@@ -194,10 +194,11 @@ namespace CalteRia.Controls
                         {
                             if (arrWords[0] == "NEGATIVES")
                             {
-                                // Negatives from a .txt file go only into the text box. CreateNeg
-                                // and btnSaveFile read them back from there into alNeg.
+                                // CreateNeg and btnSaveFile read the negatives back from the
+                                // text box into alNeg, as the user may have edited them.
                                 if (!alNeg.Contains(arrWords[1]))
                                 {
+                                    alNeg.Add(arrWords[1]);
                                     txtNeg.Text += arrWords[1] + Environment.NewLine;
                                 }
                             }
@@ -351,13 +352,14 @@ namespace CalteRia.Controls
                     ag.Ads = tmpArr;
 
                     if(updateSaveParam)
+                    {
                          ag.Saved = "y";
-
+                         // Switches the group's list item to image 1, the saved marker.
+                         foreach (ListViewItem item in lvAG.Items)
+                             if (item.Text == agName) item.ImageIndex = 1;
+                    }
 
                 }
-                // Switches the selected list item's icon to image 1, the saved marker. This runs
-                // once per group in the loop, not only for the match.
-                lvAG.SelectedItems[0].ImageIndex = 1;
 
             }
 
@@ -493,8 +495,8 @@ namespace CalteRia.Controls
 
         /// <summary>
         /// Loads a .camp XML file. Missing per-group elements fall back to defaults: bid "0.2",
-        /// match type "BPE", saved "n", and empty ad fields. Any exception stops the load silently,
-        /// leaving whatever was added so far.
+        /// match type "BPE", saved "n", and empty ad fields. Any exception stops the load with an
+        /// error message, leaving whatever was added so far.
         /// </summary>
         private void TreatInputDataXML(string str)
         { 
@@ -502,7 +504,6 @@ namespace CalteRia.Controls
             // Without a resolver, no external DTDs or entities referenced by the file are fetched
             // during LoadXml.
             doc.XmlResolver = null;
-            doc.LoadXml(str);
 
             StringBuilder strb = new StringBuilder();
 
@@ -510,8 +511,9 @@ namespace CalteRia.Controls
 
             try
             {
-                // Throws if CampName is missing, which aborts the whole load through the empty
-                // catch below.
+                doc.LoadXml(str);
+                // Throws if CampName is missing, which aborts the whole load through the catch
+                // below.
                 txtCamp.Text = doc.SelectSingleNode("/Campaign/CampName").InnerText;
 
                 XmlNodeList nl = doc.SelectNodes("/Campaign/Negatives/Neg");
@@ -587,12 +589,14 @@ namespace CalteRia.Controls
                 
                 lvAG.EndUpdate();           
                 lvAG.Focus();
-                // With no AdGroup nodes this throws, and the empty catch swallows it. Because
-                // EndUpdate has already run, the list is still repainted.
-                lvAG.Items[0].Selected = true;
+                if (lvAG.Items.Count > 0)
+                    lvAG.Items[0].Selected = true;
             }
             catch (Exception e3)
-            { }
+            {
+                lvAG.EndUpdate();
+                MessageBox.Show(this, e3.Message, "Error loading from file");
+            }
         }
 
         /// <summary>
@@ -610,6 +614,7 @@ namespace CalteRia.Controls
 
             StreamReader sr = new StreamReader(sFile);
             string strContent = sr.ReadToEnd();           
+            sr.Close();
 
             switch (Helper.GetFileExtension(sFile))
             {
@@ -623,8 +628,6 @@ namespace CalteRia.Controls
                     TreatInputDataGroup(strContent);
                     break;
             }
-
-             sr.Close();
         }
     
         /// <summary>
@@ -979,8 +982,8 @@ namespace CalteRia.Controls
         }
 
         /// <summary>
-        /// Only the first dropped file is used. Errors, including a failed read, are swallowed
-        /// silently.
+        /// Only the first dropped file is used. Errors, including a failed read, are shown in an
+        /// error message.
         /// </summary>
         private void GetDropFile(System.Array stuff)
         {
@@ -1004,7 +1007,9 @@ namespace CalteRia.Controls
 
             }
             catch (Exception e1)
-            { }
+            {
+                MessageBox.Show(this, e1.Message, "Error loading from file");
+            }
         }
 
 
@@ -1076,13 +1081,20 @@ namespace CalteRia.Controls
                 saveFileDlg.FileName =txtCamp.Text.Replace(" ","_") + ".camp";
                 if (saveFileDlg.ShowDialog() == DialogResult.OK)
                 {
-                    System.IO.FileStream fs = new System.IO.FileStream(
-                        saveFileDlg.FileName, System.IO.FileMode.Create, System.IO.FileAccess.Write);
-                    System.IO.StreamWriter m_streamWriter = new System.IO.StreamWriter(fs);
-                    m_streamWriter.Write(tmpStr);
-                    m_streamWriter.Flush();
-                    m_streamWriter.Close();
-                    fs.Close();
+                    try
+                    {
+                        System.IO.FileStream fs = new System.IO.FileStream(
+                            saveFileDlg.FileName, System.IO.FileMode.Create, System.IO.FileAccess.Write);
+                        System.IO.StreamWriter m_streamWriter = new System.IO.StreamWriter(fs);
+                        m_streamWriter.Write(tmpStr);
+                        m_streamWriter.Flush();
+                        m_streamWriter.Close();
+                        fs.Close();
+                    }
+                    catch (Exception ex)
+                    {
+                        MessageBox.Show("Err: " + ex.Message);
+                    }
                 }
 
 
@@ -1105,13 +1117,12 @@ namespace CalteRia.Controls
                         UpdateAdGroup(ag.Name,  true);
                     }
                 }
-            }
 
-            // This loop runs after the if block, so all icons switch to the saved image even when
-            // validation failed.
-            foreach (ListViewItem item in lvAG.Items)
-            {
-                item.ImageIndex = 1;
+                // Only once validation passed do all icons switch to the saved image.
+                foreach (ListViewItem item in lvAG.Items)
+                {
+                    item.ImageIndex = 1;
+                }
             }
         }
 
@@ -1152,7 +1163,9 @@ namespace CalteRia.Controls
 
             }
             catch (Exception e1)
-            { }
+            {
+                MessageBox.Show(this, e1.Message, "Error loading from file");
+            }
         }
 
         /// <summary>

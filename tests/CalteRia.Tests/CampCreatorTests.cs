@@ -33,6 +33,11 @@ namespace CalteRia.Tests
             return Ui.Get<ListView>(c, "lvAG").Items.Cast<ListViewItem>().Select(i => i.Text).ToArray();
         }
 
+        static int[] Icons(CContCampCreator c)
+        {
+            return Ui.Get<ListView>(c, "lvAG").Items.Cast<ListViewItem>().Select(i => i.ImageIndex).ToArray();
+        }
+
         const string Camp = "<?xml version=\"1.0\" encoding=\"UTF-8\"?><Campaign><CampName>Spring</CampName><Negatives><Neg>-free</Neg></Negatives><AdGroups>"
             + "<AdGroup><Name>Red</Name><BidPrice>0.5</BidPrice><MatchType>E</MatchType><Saved>y</Saved><Keywords><Keyword>red shoes</Keyword></Keywords></AdGroup>"
             + "<AdGroup><Name>Blue</Name><Keywords><Keyword>blue shoes</Keyword></Keywords></AdGroup></AdGroups></Campaign>";
@@ -61,7 +66,7 @@ namespace CalteRia.Tests
                 Assert.Equal("Spring", Ui.Get<TextBox>(c, "txtCamp").Text);
                 Assert.Equal(new[] { "0.5", "E", "y" }, new[] { Group(c, 0).BidPrice, Group(c, 0).MatchType, Group(c, 0).Saved });
                 Assert.Equal(new[] { "0.2", "BPE", "n" }, new[] { Group(c, 1).BidPrice, Group(c, 1).MatchType, Group(c, 1).Saved });
-                Assert.Equal(new[] { 1, 0 }, Ui.Get<ListView>(c, "lvAG").Items.Cast<ListViewItem>().Select(i => i.ImageIndex).ToArray());
+                Assert.Equal(new[] { 1, 0 }, Icons(c));
             });
         }
 
@@ -93,7 +98,12 @@ namespace CalteRia.Tests
             Ui.Run(() =>
             {
                 CContCampCreator c = Open(Ui.File("kws.group", "Red\tred shoes", "Blue\tblue shoes"));
+                // What Export Campaign does to an unsaved group before its dialog: it stays unsaved.
+                Ui.Call(c, "UpdateAdGroup", "Red", false);
+                Assert.Equal(new[] { 0, 0 }, Icons(c));
+                Ui.Get<ListView>(c, "lvAG").SelectedItems.Clear();
                 Ui.Click(c, "btnSaveAll");
+                Assert.Equal(new[] { 1, 1 }, Icons(c));
                 Assert.All(new[] { Group(c, 0), Group(c, 1) }, ag =>
                 {
                     Assert.Equal("y", ag.Saved);
@@ -122,7 +132,7 @@ namespace CalteRia.Tests
                 Assert.Equal(new[] { "Red", "Blue" }, Names(c));
                 Assert.Equal("ads", Ui.Get<TextBox>(c, "txtCamp").Text);
                 Assert.Equal("-free", Ui.Get<TextBox>(c, "txtNeg").Text);
-                Assert.Equal(new[] { 1, 1 }, Ui.Get<ListView>(c, "lvAG").Items.Cast<ListViewItem>().Select(i => i.ImageIndex).ToArray());
+                Assert.Equal(new[] { 1, 1 }, Icons(c));
                 Adgroup blue = Group(c, 1);
                 Assert.Equal(new[] { "blue shoes" }, blue.Kws.Cast<string>().ToArray());
                 Assert.Equal(new[] { "Blue Shoes", "Blue Shoes 2" }, new[] { ((Ad)blue.Ads[0]).HL, ((Ad)blue.Ads[1]).HL });
@@ -179,6 +189,19 @@ namespace CalteRia.Tests
                 Assert.StartsWith("Campaign1\tBlue\tAd2 Headline\tAd2 Descr1", Read("AD")[3]);
                 Assert.Equal(new[] { "-free" }, Read("NEG"));
             });
+        }
+
+        [Fact]
+        public void OneKeywordCampaignXmlKeepsAmpersandsAndBrackets()
+        {
+            string v = "A & <B> \"C\"";
+            ArrayList ads = new ArrayList { new Ad(v, v, v, v, "http://x.example/?a=1&b=2"), new Ad(v, v, v, v, v) };
+            object exp = System.Activator.CreateInstance(typeof(Ad).Assembly.GetType("CalteRia.CCampExport"));
+            System.Xml.XmlDocument doc = new System.Xml.XmlDocument();
+            doc.LoadXml((string)Ui.Call(exp, "CreateOneKWXML", new ArrayList { v }, new ArrayList { v }, ads, "BPE", "0.2", v, v));
+            foreach (string node in new[] { "CampName", "STHeadline", "D11", "D22", "AdGroups/AG", "Negatives/NEG" })
+                Assert.Equal(v, doc.SelectSingleNode("/Campaign/" + node).InnerText);
+            Assert.Equal("http://x.example/?a=1&b=2", doc.SelectSingleNode("/Campaign/DestURL1").InnerText);
         }
 
         [Theory]

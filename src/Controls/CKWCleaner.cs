@@ -169,10 +169,11 @@ namespace CalteRia.Controls
 		void OpenFile(string sFile, TextBox tb, ref ArrayList al)
 		{
 			tb.Clear();
+			StreamReader sr = null;
 
 			try
 			{
-				StreamReader sr = new StreamReader(sFile);
+				sr = new StreamReader(sFile);
 				string res = "";
 				string tl = sr.ReadLine();
 				res = res + tl + Environment.NewLine;
@@ -196,6 +197,7 @@ namespace CalteRia.Controls
 			}
 			catch(Exception ex)
 			{
+				if(sr != null) sr.Close();
 				MessageBox.Show(this, ex.Message, "Error loading from file");
 			}
 		}

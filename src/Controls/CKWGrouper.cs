@@ -477,7 +477,7 @@ namespace CalteRia.Controls
 		/// <summary>
 		/// Writes the negatives first, then the main keywords, then (for "group" only) one line per
 		/// group item. Main keywords are written without a "MainKW" prefix, so on reload they go
-		/// through the no-tab branch. Any exception is swallowed and nothing is reported.
+		/// through the no-tab branch. Any exception is shown in an error message.
 		/// </summary>
 		public void SaveToFile(string type)
 		{
@@ -560,6 +560,7 @@ namespace CalteRia.Controls
 			}
 			catch(Exception ex)
 			{
+				MessageBox.Show("Err: "+ex.Message);
 			}
 		}
 		#endregion
@@ -594,6 +595,7 @@ namespace CalteRia.Controls
 		/// </summary>
 		public void ReadFromFile(string fileName)
 		{
+			StreamReader streamReader = null;
 
 			try
 			{
@@ -610,7 +612,7 @@ namespace CalteRia.Controls
 				int sC = 0 ;
 				int ind = -1;
 				FileStream fileStream = new FileStream(fileName, FileMode.Open, FileAccess.Read);
-				StreamReader streamReader = new System.IO.StreamReader(fileStream);
+				streamReader = new System.IO.StreamReader(fileStream);
 				streamReader.BaseStream.Seek(0, SeekOrigin.Begin);
 				string text = streamReader.ReadLine();
 				int d=0;
@@ -675,6 +677,7 @@ namespace CalteRia.Controls
 			}
 			catch(Exception er)
 			{
+				if(streamReader != null) streamReader.Close();
 				MessageBox.Show(er.Message.ToString());
 				MyDT.SetDT(dtMainKW);
 
@@ -720,7 +723,9 @@ namespace CalteRia.Controls
 					{
 						if(c.Controls[t] is DragAndDropListView)
 						{
+							Control lv = c.Controls[t];
 							panel1.Controls.RemoveAt(t);
+							lv.Dispose();
 						}
 					}
 				}
@@ -853,11 +858,11 @@ namespace CalteRia.Controls
 					try
 					{
 						txt = item.Text.ToString();
-						// The keyword is pasted into a DataTable filter expression. If that
-						// expression fails to parse, the retry below uses the text after
-						// Helper.ReplaceSpecialChar. Only the first matching row is deleted, so
-						// duplicate keywords lose one row per removed item.
-						r = dtMainKW.Select("kw Like '" + txt + "'");
+						// The keyword goes into a DataTable filter expression after
+						// Helper.ReplaceSpecialChar, so its quotes and wildcards match only
+						// themselves. Only the first matching row is deleted, so duplicate
+						// keywords lose one row per removed item.
+						r = dtMainKW.Select("kw Like '" + Helper.ReplaceSpecialChar(txt) + "'");
 						if(r.Length > 0)r[0].Delete();
 
 					}

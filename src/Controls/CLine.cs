@@ -79,7 +79,7 @@ namespace CalteRia.Controls
         protected override void OnPaint(System.Windows.Forms.PaintEventArgs e)
         {
             base.OnPaint(e);
-            Graphics g = this.CreateGraphics();
+            Graphics g = e.Graphics;
             Pen p = new Pen(Color.Black, lineWidth);
             if (horizOrient)
             {
@@ -89,6 +89,7 @@ namespace CalteRia.Controls
             {
                 g.DrawLine(p, 1, 0, 1, this.Height);
             }
+            p.Dispose();
         }
 
         [Description("Set Line Width")]
@@ -96,7 +97,7 @@ namespace CalteRia.Controls
         public Int32 LineWidth
         {
             get { return lineWidth; }
-            set { lineWidth = value; }
+            set { lineWidth = value; Invalidate(); }
         }
 
         /// <summary>
@@ -107,7 +108,7 @@ namespace CalteRia.Controls
         public bool HorizOrientation
         {
             get { return horizOrient; }
-            set { horizOrient = value; }
+            set { horizOrient = value; Invalidate(); }
         }
 	}
 }

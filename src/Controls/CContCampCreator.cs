@@ -1051,7 +1051,14 @@ namespace CalteRia.Controls
                 FileInfo fi = new FileInfo(openFileDlg.FileName);
                 string currFilePath = openFileDlg.FileName;
 
-                ReadData(currFilePath);
+                try
+                {
+                    ReadData(currFilePath);
+                }
+                catch (Exception ex)
+                {
+                    MessageBox.Show(this, ex.Message, "Error loading from file");
+                }
             }
         }
 

@@ -1088,20 +1088,7 @@ namespace CalteRia.Controls
                 saveFileDlg.FileName =txtCamp.Text.Replace(" ","_") + ".camp";
                 if (saveFileDlg.ShowDialog() == DialogResult.OK)
                 {
-                    try
-                    {
-                        System.IO.FileStream fs = new System.IO.FileStream(
-                            saveFileDlg.FileName, System.IO.FileMode.Create, System.IO.FileAccess.Write);
-                        System.IO.StreamWriter m_streamWriter = new System.IO.StreamWriter(fs);
-                        m_streamWriter.Write(tmpStr);
-                        m_streamWriter.Flush();
-                        m_streamWriter.Close();
-                        fs.Close();
-                    }
-                    catch (Exception ex)
-                    {
-                        MessageBox.Show("Err: " + ex.Message);
-                    }
+                    SaveToFile(saveFileDlg.FileName, tmpStr);
                 }
 
 

@@ -12,7 +12,7 @@ namespace CalteRia
 	{
 		private LinkLabel linkTwitter;
 		private Label lblPostComment;
-		private Button btnSaveKW;
+		private Button btnClose;
 		private Label label1;
 		private Label label2;
 		private Label label3;
@@ -29,11 +29,11 @@ namespace CalteRia
 			InitializeComponent();
 		}
 
-		private void Form1_Load(object sender, EventArgs e)
+		private void FormAbout2_Load(object sender, EventArgs e)
 		{
 		}
 
-		private void btnSaveKW_Click(object sender, EventArgs e)
+		private void btnClose_Click(object sender, EventArgs e)
 		{
 			Close();
 		}
@@ -112,7 +112,7 @@ namespace CalteRia
 		{
 			ComponentResourceManager resources = new ComponentResourceManager(typeof(FormAbout2));
 			lblPostComment = new Label();
-			btnSaveKW = new Button();
+			btnClose = new Button();
 			label1 = new Label();
 			label2 = new Label();
 			label3 = new Label();
@@ -139,18 +139,18 @@ namespace CalteRia
 			lblPostComment.Click += new EventHandler(lblPostComment_Click);
 			lblPostComment.MouseEnter += new EventHandler(linkTwitter_MouseEnter);
 			// 
-			// btnSaveKW
+			// btnClose
 			// 
-			btnSaveKW.BackColor = Color.FromArgb(255, 255, 225);
-			btnSaveKW.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Bold, GraphicsUnit.Point, 0);
-			btnSaveKW.ForeColor = SystemColors.ActiveCaption;
-			btnSaveKW.Location = new Point(437, 429);
-			btnSaveKW.Name = "btnSaveKW";
-			btnSaveKW.Size = new Size(83, 23);
-			btnSaveKW.TabIndex = 36;
-			btnSaveKW.Text = "Close";
-			btnSaveKW.UseVisualStyleBackColor = false;
-			btnSaveKW.Click += new EventHandler(btnSaveKW_Click);
+			btnClose.BackColor = Color.FromArgb(255, 255, 225);
+			btnClose.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Bold, GraphicsUnit.Point, 0);
+			btnClose.ForeColor = SystemColors.ActiveCaption;
+			btnClose.Location = new Point(437, 429);
+			btnClose.Name = "btnClose";
+			btnClose.Size = new Size(83, 23);
+			btnClose.TabIndex = 36;
+			btnClose.Text = "Close";
+			btnClose.UseVisualStyleBackColor = false;
+			btnClose.Click += new EventHandler(btnClose_Click);
 			// 
 			// label1
 			// 
@@ -284,14 +284,14 @@ namespace CalteRia
 			Controls.Add(label4);
 			Controls.Add(label3);
 			Controls.Add(label1);
-			Controls.Add(btnSaveKW);
+			Controls.Add(btnClose);
 			Controls.Add(lblPostComment);
 			Controls.Add(linkTwitter);
 			Icon = (Icon)resources.GetObject("$this.Icon");
 			Location = new Point(300, 300);
 			Name = "FormAbout2";
 			Text = "About";
-			Load += new EventHandler(Form1_Load);
+			Load += new EventHandler(FormAbout2_Load);
 			((ISupportInitialize)pictureBox1).EndInit();
 			ResumeLayout(false);
 		}

@@ -35,7 +35,7 @@ namespace CalteRia.Controls
 		private System.Windows.Forms.ToolTip tt = null;
 		private System.Windows.Forms.Panel pnlButtons;
 		private System.Windows.Forms.Button btnSaveKW;
-		private System.Windows.Forms.Button lblRead;
+		private System.Windows.Forms.Button btnOpen;
 		private System.Windows.Forms.Button btnSaveFile;
 		private DragNDrop.DragAndDropListView lvMainKW;
 		public System.Data.DataTable dtMainKW ;
@@ -87,7 +87,7 @@ namespace CalteRia.Controls
 			this.saveFileDlg = new System.Windows.Forms.SaveFileDialog();
 			this.pnlButtons = new System.Windows.Forms.Panel();
 			this.btnSaveKW = new System.Windows.Forms.Button();
-			this.lblRead = new System.Windows.Forms.Button();
+			this.btnOpen = new System.Windows.Forms.Button();
 			this.btnSaveFile = new System.Windows.Forms.Button();
 			this.lvMainKW = new DragNDrop.DragAndDropListView();
 			this.contMenLV.SuspendLayout();
@@ -242,7 +242,7 @@ namespace CalteRia.Controls
 			// pnlButtons
 			// 
 			this.pnlButtons.Controls.Add(this.btnSaveKW);
-			this.pnlButtons.Controls.Add(this.lblRead);
+			this.pnlButtons.Controls.Add(this.btnOpen);
 			this.pnlButtons.Controls.Add(this.btnSaveFile);
 			this.pnlButtons.Location = new System.Drawing.Point(436, 464);
 			this.pnlButtons.Name = "pnlButtons";
@@ -262,18 +262,18 @@ namespace CalteRia.Controls
 			this.btnSaveKW.UseVisualStyleBackColor = false;
 			this.btnSaveKW.Click += new System.EventHandler(this.btnSaveKW_Click);
 			// 
-			// lblRead
+			// btnOpen
 			// 
-			this.lblRead.BackColor = System.Drawing.Color.FromArgb(((System.Byte)(255)), ((System.Byte)(255)), ((System.Byte)(225)));
-			this.lblRead.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, ((System.Drawing.FontStyle)(System.Drawing.FontStyle.Bold)), System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
-			this.lblRead.ForeColor = System.Drawing.SystemColors.ActiveCaption;
-			this.lblRead.Location = new System.Drawing.Point(9, 7);
-			this.lblRead.Name = "lblRead";
-			this.lblRead.Size = new System.Drawing.Size(112, 23);
-			this.lblRead.TabIndex = 34;
-			this.lblRead.Text = "Open File";
-			this.lblRead.UseVisualStyleBackColor = false;
-			this.lblRead.Click += new System.EventHandler(this.lblRead_Click);
+			this.btnOpen.BackColor = System.Drawing.Color.FromArgb(((System.Byte)(255)), ((System.Byte)(255)), ((System.Byte)(225)));
+			this.btnOpen.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, ((System.Drawing.FontStyle)(System.Drawing.FontStyle.Bold)), System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
+			this.btnOpen.ForeColor = System.Drawing.SystemColors.ActiveCaption;
+			this.btnOpen.Location = new System.Drawing.Point(9, 7);
+			this.btnOpen.Name = "btnOpen";
+			this.btnOpen.Size = new System.Drawing.Size(112, 23);
+			this.btnOpen.TabIndex = 34;
+			this.btnOpen.Text = "Open File";
+			this.btnOpen.UseVisualStyleBackColor = false;
+			this.btnOpen.Click += new System.EventHandler(this.btnOpen_Click);
 			// 
 			// btnSaveFile
 			// 
@@ -450,7 +450,7 @@ namespace CalteRia.Controls
 		{
 		}
 
-		private void AdGroupItem_Click(object sender, System.Windows.Forms.KeyEventArgs e)
+		private void AdGroupItem_KeyUp(object sender, System.Windows.Forms.KeyEventArgs e)
 		{
 			DragAndDropListView lv = (DragAndDropListView)sender;
 			if(e.KeyCode == Keys.Delete)
@@ -574,7 +574,7 @@ namespace CalteRia.Controls
 		}
 
 		#region Read File
-		private void lblRead_Click(object sender, System.EventArgs e)
+		private void btnOpen_Click(object sender, System.EventArgs e)
 		{
 			if(openFileDlg.ShowDialog()==System.Windows.Forms.DialogResult.OK)
 			{
@@ -817,7 +817,7 @@ namespace CalteRia.Controls
 				hO = 10 + ((g_adgroupCount-12) * 150)  + (g_adgroupCount-12)*10;
 				lV.Location = new Point(640,hO);
 			}
-			lV.KeyUp += new System.Windows.Forms.KeyEventHandler(this.AdGroupItem_Click);
+			lV.KeyUp += new System.Windows.Forms.KeyEventHandler(this.AdGroupItem_KeyUp);
 			lV.MouseHover += new System.EventHandler(this.AdGroup_MouseHover);
 			lV.DragDrop += new System.Windows.Forms.DragEventHandler(this.AdGroup_DragDrop);
 			lV.ColumnClick +=new ColumnClickEventHandler(AdGroup_ColumnClick);

@@ -43,11 +43,11 @@ namespace CalteRia.Controls
 		{
 			this.SuspendLayout();
 			// 
-			// ContrTest
+			// CLine
 			// 
 			this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
 			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-			this.Name = "ContrTest";
+			this.Name = "CLine";
 			this.Size = new System.Drawing.Size(100, 10);
 			this.ResumeLayout(false);
 
@@ -61,7 +61,7 @@ namespace CalteRia.Controls
 
 		}
 
-        private void ContrTest_Load(object sender, System.EventArgs e)
+        private void CLine_Load(object sender, System.EventArgs e)
         {
             if (horizOrient)
             {

@@ -79,8 +79,7 @@ namespace CalteRia.Controls
         }
 
         /// <summary>
-        /// Adds a single wide column so the Details view shows group names. The second header is
-        /// created but never added.
+        /// Adds a single wide column so the Details view shows group names.
         /// </summary>
         private void CreateLVHeaders()
         {
@@ -90,8 +89,6 @@ namespace CalteRia.Controls
             hdr.TextAlign = HorizontalAlignment.Right;
             hdr.Width = 308;
             lvAG.Columns.Add(hdr);
-            hdr = new System.Windows.Forms.ColumnHeader();
-            hdr.Text = "Test";
         }
 
         /// <summary>
@@ -103,7 +100,6 @@ namespace CalteRia.Controls
         private void TreatInputDataGroup(string str)
         {
             string[] arrLinesInList, arrWords;
-            StringBuilder strb = new StringBuilder();
             lvAG.BeginUpdate();
             if ((str != "") && (str != null))
             {
@@ -180,8 +176,6 @@ namespace CalteRia.Controls
         {
             string[] arrLinesInList, arrWords;
 
-            StringBuilder strb = new StringBuilder();
-
             if ((str != "") && (str != null))
             {
                 arrLinesInList = System.Text.RegularExpressions.Regex.Split(str, Environment.NewLine);
@@ -245,15 +239,13 @@ namespace CalteRia.Controls
          /// </summary>
          private bool ContainsAG(string val)
         {
-            bool retVal = false;
-
             foreach (Adgroup ag in alAdGroups)
             {
                 if (ag.Name == val)
                     return true;
             }
             
-            return retVal;
+            return false;
         }
 
          /// <summary>
@@ -454,7 +446,6 @@ namespace CalteRia.Controls
                         }
 
                  
-                        string tmpStr = "";
                         StringBuilder sb = new StringBuilder();
                         if (ag.Kws != null)
                         {
@@ -489,7 +480,7 @@ namespace CalteRia.Controls
                 }
 
             }
-            catch (Exception e3)
+            catch
             { }
         }
 
@@ -863,9 +854,7 @@ namespace CalteRia.Controls
 
         private string GetDestURL(string url)
         {
-            string retVal = url;
-
-            return retVal;
+            return url;
         }
 
             /// <summary>
@@ -1048,7 +1037,6 @@ namespace CalteRia.Controls
             if (openFileDlg.ShowDialog() == DialogResult.OK)
             {
 
-                FileInfo fi = new FileInfo(openFileDlg.FileName);
                 string currFilePath = openFileDlg.FileName;
 
                 try
@@ -1171,7 +1159,6 @@ namespace CalteRia.Controls
         {
             FileInfo fi = new FileInfo(sFile);
 
-            string pathName = fi.DirectoryName;
             string destFile = fi.FullName.Replace(".txt", ".camp");
             Helper.TransformAdFile(sFile, destFile);
             // Loads only if the conversion produced the file. Otherwise nothing changes.

@@ -126,8 +126,6 @@ namespace CalteRia.Controls
 		/// </summary>
 		void Multiply(ArrayList al1, ArrayList al2)
 		{
-			string res = "";
-			
 			for(int cnt1=0;cnt1<al1.Count;cnt1++)
 			{
 				for(int cnt2=0;cnt2<al2.Count;cnt2++)
@@ -278,7 +276,6 @@ namespace CalteRia.Controls
 
 							OpenFile(fname, txtKW1, ref al1);
 							tt.SetToolTip(txtKW1,"Keywords: "+txtKW1.Lines.Length.ToString());
-							FileInfo fi2 = new FileInfo(f2Name);
 							OpenFile(f2Name, txtKW2, ref al2);
 							tt.SetToolTip(txtKW2,"Keywords: "+txtKW2.Lines.Length.ToString());
 						}
@@ -332,7 +329,6 @@ namespace CalteRia.Controls
 							
 							OpenFile(fname, txtKW1, ref al1);
 							tt.SetToolTip(txtKW1,"Keywords: "+txtKW1.Lines.Length.ToString());
-							FileInfo fi2 = new FileInfo(f2Name);
 							OpenFile(f2Name, txtKW2, ref al2);
 							tt.SetToolTip(txtKW2,"Keywords: "+txtKW2.Lines.Length.ToString());
 						}

@@ -41,14 +41,6 @@ namespace CalteRia.Controls
 		public System.Data.DataTable dtMainKW ;
 		#region component variables
 		private System.ComponentModel.IContainer components = null;
-		private int lvMainKWHeight;
-		private int panelHeight;
-		private int panelWidth;
-		private Point txtNegLoc;
-		private Point lbl2Loc;
-		private Point lblFontSizeLoc;
-		private Point cmbLVSizeLoc;
-		private Point pnlButtonsLoc;
 		#endregion
 
 		#region some overridables
@@ -366,10 +358,6 @@ namespace CalteRia.Controls
 			// designer position.
 			txtNeg.Location = new System.Drawing.Point(15,this.Height - 200);
 
-			txtNeg.Location = new System.Drawing.Point(15,this.Height - 200);
-
-			Helper helper = new Helper();
-
 			ColumnHeader cH = new ColumnHeader();
 			cH.Text = "Main Keywords";
 			cH.TextAlign = HorizontalAlignment.Center;
@@ -443,7 +431,6 @@ namespace CalteRia.Controls
 
 		private void AdGroup_Click(object sender, System.EventArgs e)
 		{
-			DragAndDropListView lv = (DragAndDropListView)sender;
 		}
 
 		private void AdGroup_MouseHover(object sender, System.EventArgs e)
@@ -542,10 +529,10 @@ namespace CalteRia.Controls
 						{
 							if(c is DragAndDropListView)
 							{
-								string grName = ((DragAndDropListView)c).Name;
+								string grName = c.Name;
 								DragAndDropListView dDropLV = (DragAndDropListView)c;
 
-								for(int dL = 0; dL < ((DragAndDropListView)c).Items.Count; dL++)
+								for(int dL = 0; dL < dDropLV.Items.Count; dL++)
 								{
 									m_streamWriter.WriteLine(grName + "\t" + dDropLV.Items[dL].Text);
 
@@ -615,7 +602,6 @@ namespace CalteRia.Controls
 				streamReader = new System.IO.StreamReader(fileStream);
 				streamReader.BaseStream.Seek(0, SeekOrigin.Begin);
 				string text = streamReader.ReadLine();
-				int d=0;
 
 				while (text!=null)
 				{
@@ -655,8 +641,6 @@ namespace CalteRia.Controls
 								if(dDropLV!=null)dDropLV.Items.Add(tx);
 							}
 						}
-						d++;
-
 						sC=0;
 						text = streamReader.ReadLine();
 					}
@@ -678,7 +662,7 @@ namespace CalteRia.Controls
 			catch(Exception er)
 			{
 				if(streamReader != null) streamReader.Close();
-				MessageBox.Show(er.Message.ToString());
+				MessageBox.Show(er.Message);
 				MyDT.SetDT(dtMainKW);
 
 			}
@@ -744,7 +728,7 @@ namespace CalteRia.Controls
 			{
 				if(c is DragAndDropListView)
 				{
-					if(((DragAndDropListView)c).Name == name)
+					if(c.Name == name)
 					{
 						ctrl = c;
 						break;
@@ -752,13 +736,13 @@ namespace CalteRia.Controls
 				}
 				else if(c is Panel)
 				{
-					if(((Panel)c).Name == panel1.Name)
+					if(c.Name == panel1.Name)
 					{
 						foreach(Control cD in c.Controls)
 						{
 							if(cD is DragAndDropListView)
 							{
-								if(((DragAndDropListView)cD).Name == name)
+								if(cD.Name == name)
 								{
 									ctrl = cD;
 									break;
@@ -774,9 +758,7 @@ namespace CalteRia.Controls
 
 		private bool AdGroupExists(string adGroup)
 		{
-			bool exists = false;
-			if(g_adGroups.Contains(adGroup))exists=true;
-			return exists;
+			return g_adGroups.Contains(adGroup);
 		}
 
 		private void AddListView(string name)
@@ -857,7 +839,7 @@ namespace CalteRia.Controls
 
 					try
 					{
-						txt = item.Text.ToString();
+						txt = item.Text;
 						// The keyword goes into a DataTable filter expression after
 						// Helper.ReplaceSpecialChar, so its quotes and wildcards match only
 						// themselves. Only the first matching row is deleted, so duplicate
@@ -866,7 +848,7 @@ namespace CalteRia.Controls
 						if(r.Length > 0)r[0].Delete();
 
 					}
-					catch(Exception eE)
+					catch
 					{
 						try
 						{
@@ -874,7 +856,7 @@ namespace CalteRia.Controls
 							r = dtMainKW.Select("kw Like '" + txt + "'");
 							if(r.Length > 0)r[0].Delete();
 						}
-						catch(Exception exx)
+						catch
 						{}
 					}
 				}
@@ -916,8 +898,7 @@ namespace CalteRia.Controls
 			}
 			set
 			{
-				lvMainKWHeight = value;
-				lvMainKW.Height = lvMainKWHeight;
+				lvMainKW.Height = value;
 			}
 		}
 		public int PanelHeight
@@ -925,8 +906,7 @@ namespace CalteRia.Controls
 			get{return panel1.Height;}
 			set
 			{
-				panelHeight = value; 
-				panel1.Height = panelHeight;
+				panel1.Height = value;
 			}
 		}
 		public int PanelWidth
@@ -934,8 +914,7 @@ namespace CalteRia.Controls
 			get{return panel1.Width;}
 			set
 			{
-				panelWidth = value; 
-				panel1.Width = panelWidth;
+				panel1.Width = value;
 			}
 		}
 		public Point TxtNegLoc
@@ -943,8 +922,7 @@ namespace CalteRia.Controls
 			get{return this.txtNeg.Location;}
 			set 
 			{
-				txtNegLoc = value;
-				txtNeg.Location = txtNegLoc;
+				txtNeg.Location = value;
 			}
 		}
 		public Point PnlButtonsLoc
@@ -952,8 +930,7 @@ namespace CalteRia.Controls
 			get{return this.pnlButtons.Location;}
 			set 
 			{
-				pnlButtonsLoc = value;
-				pnlButtons.Location = pnlButtonsLoc;
+				pnlButtons.Location = value;
 			}
 		}
 		public Point Lbl2Loc
@@ -961,8 +938,7 @@ namespace CalteRia.Controls
 			get{return this.label2.Location;}
 			set 
 			{
-				lbl2Loc = value;
-				label2.Location = lbl2Loc;
+				label2.Location = value;
 			}
 		}
 		public Point LblFontSizeLoc
@@ -970,8 +946,7 @@ namespace CalteRia.Controls
 			get{return this.lblFontSize.Location;}
 			set 
 			{
-				lblFontSizeLoc = value;
-				lblFontSize.Location = lblFontSizeLoc;
+				lblFontSize.Location = value;
 			}
 		}
 		public Point CmbLVSizeLoc
@@ -979,8 +954,7 @@ namespace CalteRia.Controls
 			get{return this.cmbMainLVSize.Location;}
 			set 
 			{
-				cmbLVSizeLoc = value;
-				cmbMainLVSize.Location = cmbLVSizeLoc;
+				cmbMainLVSize.Location = value;
 			}
 		}
 		#endregion
@@ -1091,7 +1065,7 @@ namespace CalteRia.Controls
 					}
 				}
 			}
-			catch(Exception ex)
+			catch
 			{
 				
 			}

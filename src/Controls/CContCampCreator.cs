@@ -278,6 +278,8 @@ namespace CalteRia.Controls
                      {
                          string agName = lvAG.SelectedItems[0].Text;
                          UpdateAdGroup(agName, true);
+                         // Switches the selected list item's icon to image 1, the saved marker.
+                         lvAG.SelectedItems[0].ImageIndex = 1;
                      }
                      else
                      {
@@ -344,12 +346,8 @@ namespace CalteRia.Controls
                     ag.Ads = tmpArr;
 
                     if(updateSaveParam)
-                    {
                          ag.Saved = "y";
-                         // Switches the group's list item to image 1, the saved marker.
-                         foreach (ListViewItem item in lvAG.Items)
-                             if (item.Text == agName) item.ImageIndex = 1;
-                    }
+
 
                 }
 

@@ -89,6 +89,7 @@ namespace CalteRia.Tests
                 Assert.Equal("Ad1 Headline", ((Ad)red.Ads[0]).HL);
                 Assert.Equal("Red Shoes Sale", ((Ad)red.Ads[1]).HL);
                 Assert.Null(Group(c, 1).Saved);
+                Assert.Equal(new[] { 1, 0 }, Icons(c));
             });
         }
 
